@@ -1,0 +1,5 @@
+using DocumentFormat.OpenXml.Spreadsheet;
+
+namespace Dial.ExcelLibrary.Modeling;
+
+public record ExcelLibraryModel(SheetData SheetData, SharedStringTable SharedStringTable);
